@@ -1,0 +1,86 @@
+using UnityEngine;
+
+public class MovimentoGafanhoto : MonoBehaviour {
+	
+	
+	float thrust = 9;
+	float relogio;
+	public bool temchao;
+	private Rigidbody2D rb2D;
+	
+	public Animator anim;
+	
+	// Use this for initialization
+		void Start () 
+	{
+		rb2D = gameObject.AddComponent<Rigidbody2D>();
+		rb2D.fixedAngle = true;
+	}
+	
+	// Update is called once per frame
+		void Update () 
+	{
+		
+		relogio = relogio+Time.deltaTime;
+		
+		
+		if (temchao == true && relogio>2)
+		{
+			
+			
+			
+			rb2D.AddForce( transform.up * thrust, ForceMode2D.Impulse);
+			
+			
+			relogio = 0;
+			
+			
+		}
+		
+		
+		
+		if(relogio>3)
+		{
+			
+			relogio = 0;
+			
+		}
+		
+		
+		
+	
+	}
+	
+	
+	void OnCollisionEnter2D () 
+	{
+
+		if (collider2D.gameObject.layer == 0) 
+		{
+			temchao = true;
+			
+			
+			anim.SetBool("puloEsquerda", false);
+			anim.SetBool("esquerda", true);
+			
+			
+		}
+	}
+
+		
+	
+	void OnCollisionExit2D () 
+	{
+		
+		
+		
+		
+		temchao = false;
+		
+		anim.SetBool("puloEsquerda", true);
+		anim.SetBool("esquerda", false);
+		
+	}
+	
+	
+}

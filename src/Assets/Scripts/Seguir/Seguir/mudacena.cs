@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class mudaLevel : MonoBehaviour {
+	
+	
+	public string proximoLevel;
+	public float speed;
+	private float timeDestroy;
+
+
+	// Use this for initialization
+		void Start () 
+	{
+
+	}
+	
+	// Update is called once per frame
+		void Update () 
+	{
+	
+	}
+
+
+	
+	void OnCollisionEnter2D () 
+	{
+		if (collider2D.gameObject.layer == 0) 
+		{
+			
+			Application.LoadLevel(proximoLevel);
+		}
+	}
+}

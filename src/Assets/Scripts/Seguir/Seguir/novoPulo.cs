@@ -1,0 +1,72 @@
+using UnityEngine;
+
+public class novoPulo : MonoBehaviour {
+	
+	
+	float thrust = 10;
+	public bool temchao;
+	private Rigidbody2D rb2D;
+
+	// Use this for initialization
+		void Start () 
+	{
+		rb2D = gameObject.AddComponent<Rigidbody2D>();
+		rb2D.fixedAngle = true;
+	}
+	
+	// Update is called once per frame
+		void Update () 
+	{
+		
+		if (Input.GetButtonDown("Jump") && temchao == true) 
+		{
+			
+			
+			
+			
+			rb2D.AddForce( transform.up * thrust, ForceMode2D.Impulse);
+			
+			
+			
+			
+			
+		}
+		
+		if (temchao == false) 
+		{
+			
+			Vector3 position_temp = new Vector3(0,1,0);
+			
+			
+			transform.position += position_temp*Time.deltaTime*1;
+			
+			
+		}
+		
+		
+	}
+	
+	
+	void OnCollisionEnter2D () 
+	{
+
+		if (collider2D.gameObject.layer == 0) 
+		{
+			temchao = true;
+			
+		}
+	}
+
+		
+	
+	void OnCollisionExit2D () 
+	{
+
+
+
+		temchao = false;
+
+	}
+	
+	
+}
