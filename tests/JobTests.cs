@@ -66,6 +66,7 @@ public class JobTests
 	public void JumpRisesWithSoundAndLands()
 	{
 		var p = Load("level1");
+		p.layer = 8;
 		Run("30");
 		var y = At(p).y;
 		Run("1 Jump");
@@ -82,6 +83,7 @@ public class JobTests
 	public void NewJumpRisesAndLands()
 	{
 		var p = Load("level2");
+		p.layer = 8;
 		Run("30");
 		var y = At(p).y;
 		Run("1 Jump");
@@ -145,6 +147,10 @@ public class JobTests
 		Assert.Equal(2, Count("seeker(Clone)") + Count("bullet(Clone)"));
 		Run("1");
 		Assert.Equal(0, Count("seeker(Clone)") + Count("bullet(Clone)"));
+		Find("gun").GetComponent<tiro>().projectile.layer = 8;
+		Until(() => Count("seeker(Clone)") > 0, "Fire1=1");
+		Run("1");
+		Assert.True(Count("seeker(Clone)") == 0 && Count("bullet(Clone)") == 1);
 	}
 
 	[Fact]
@@ -227,12 +233,14 @@ public class JobTests
 	{
 		Load("level1");
 		var g = Find("grasshopper");
+		g.layer = 8;
 		Run("60");
 		Assert.True(On(g, "esquerda") && !On(g, "puloEsquerda"));
 		Run("70");
 		Assert.True(At(g).y > 1 && On(g, "puloEsquerda") && !On(g, "esquerda"));
 		Load("level2");
 		GameObject a = Find("grasshopper"), h = Find("hopper");
+		a.layer = h.layer = 8;
 		bool up = false, down = false, hopped = false;
 		for (int i = 0; i < 120; i++)
 		{
@@ -304,9 +312,15 @@ public class JobTests
 	[Fact]
 	public void ExitLoadsTheNextLevel()
 	{
-		Load("level1");
+		var p = Load("level1");
+		p.layer = 8;
 		Run("30");
 		Run("1 Jump Horizontal=1");
+		Run("300 Horizontal=1");
+		Assert.Equal("level1", Application.loadedLevelName);
+		Assert.InRange(At(p).x, 37, 37.5f);
+		p.layer = 0;
+		Run("20 Horizontal=-1");
 		Until(() => Application.loadedLevelName == "level2", "Horizontal=1");
 		Assert.Equal("level2", Application.loadedLevelName);
 	}

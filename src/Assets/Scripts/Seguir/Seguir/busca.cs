@@ -17,10 +17,10 @@ public class buscaBala : MonoBehaviour {
 		transform.Translate(Vector2.right * speed * Time.deltaTime);
 	}
 	
-	void OnCollisionEnter2D () 
+	void OnCollisionEnter2D (Collision2D col) 
 	{
 		
-		if (collider2D.gameObject.layer == 0) 
+		if (col.gameObject.layer == 0) 
 		{
 			Destroy(gameObject);
 		}

@@ -22,9 +22,9 @@ public class mudaLevel : MonoBehaviour {
 
 
 	
-	void OnCollisionEnter2D () 
+	void OnCollisionEnter2D (Collision2D col) 
 	{
-		if (collider2D.gameObject.layer == 0) 
+		if (col.gameObject.layer == 0) 
 		{
 			
 			Application.LoadLevel(proximoLevel);

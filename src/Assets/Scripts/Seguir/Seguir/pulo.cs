@@ -46,10 +46,10 @@ public class aApagar : MonoBehaviour {
 	}
 	
 	
-	void OnCollisionEnter2D () 
+	void OnCollisionEnter2D (Collision2D col) 
 	{
 
-		if (collider2D.gameObject.layer == 0) 
+		if (col.gameObject.layer == 0) 
 		{
 			temchao = true;
 			

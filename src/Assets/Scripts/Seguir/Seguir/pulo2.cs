@@ -49,10 +49,10 @@ public class apagar : MonoBehaviour {
 	}
 	
 	
-	void OnCollisionEnter2D () 
+	void OnCollisionEnter2D (Collision2D col) 
 	{
 
-		if (collider2D.gameObject.layer == 0) 
+		if (col.gameObject.layer == 0) 
 		{
 			temchao = true;
 			

@@ -19,10 +19,10 @@ public class bala : MonoBehaviour {
 		transform.Translate(Vector2.right * speed * Time.deltaTime);
 	}
 	
-	void OnCollisionEnter2D () 
+	void OnCollisionEnter2D (Collision2D col) 
 	{
 
-		if (collider2D.gameObject.layer == 0) 
+		if (col.gameObject.layer == 0) 
 		{
 			Destroy(gameObject);
 		}
