@@ -30,8 +30,6 @@ public class tiro : MonoBehaviour {
 			sentido = -1;
 		}	  
 		
-		var position_tiro = new Vector3(sentido,0,0);
-		
 		if(tiro1 == -1 && relogio >30)
 		{
 			

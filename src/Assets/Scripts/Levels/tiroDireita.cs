@@ -35,8 +35,6 @@ public class tiroDireita : MonoBehaviour {
 			sentido = -1;
 		}	  
 		
-		var position_tiro = new Vector3(sentido,0,0);
-		
 		if(tiro1 == 1 && relogio >0.6f)
 		{
 			

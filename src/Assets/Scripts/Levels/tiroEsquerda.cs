@@ -29,8 +29,6 @@ public class tiroEsquerda : MonoBehaviour {
 			sentido = -1;
 		}	  
 		
-		var position_tiro = new Vector3(sentido,0,0);
-		
 		if(tiro1 == -1 && relogio >0.6f)
 		{
 			

@@ -43,10 +43,9 @@ public class lesma : MonoBehaviour {
 	// Update is called once per frame
 		void Update () 
 	{
-		Vector3 Temp_pos = transform.position;
 
 
-		if (Temp_pos.x<limiteum)
+		if (transform.position.x<limiteum)
 
 	{
 
